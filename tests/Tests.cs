@@ -18,11 +18,10 @@ public class GameTests
         Assert.InRange(hurdle.x, 5, 9);
         Assert.InRange(hurdle.y, -1, 1);
         Assert.DoesNotContain(Engine.objects, o => o.GetComponent<Destroyer>() != null && o.transform.position.x < at.x);
+        player.transform.position = Engine.objects.First(o => o.name == "Platform").transform.position with { y = -2.5f };
         Input.anyKeyDown = true;
         Engine.Tick();
-        Assert.True(player.transform.position.y > at.y);
-        player.transform.position = Engine.objects.First(o => o.name == "Platform").transform.position with { y = -2.5f };
-        Engine.Tick();
+        Assert.True(player.transform.position.y > -2.5f);
         Assert.Same(player, Program.player);
         player.transform.position = hurdle;
         Engine.Tick();
