@@ -2,17 +2,17 @@ using UnityEngine;
 
 public class Destroyer : MonoBehaviour
 {
-    GameObject distroterObj;
+    GameObject destroyerObj;
     // Start is called before the first frame update
     void Start()
     {
-        distroterObj = GameObject.Find("Destroyer");
+        destroyerObj = GameObject.Find("Destroyer");
     }
 
     // Update is called once per frame
     void Update()
     {
         // Removes this object once it falls left of the scene object named "Destroyer".
-        if (transform.position.x < distroterObj.transform.position.x) Destroy(gameObject);
+        if (transform.position.x < destroyerObj.transform.position.x) Destroy(gameObject);
     }
 }
