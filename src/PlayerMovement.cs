@@ -26,7 +26,7 @@ public class PlayerMovement : MonoBehaviour
         }
     }
     private void OnCollisionEnter2D(Collision2D col) {
-        Debug.Log(""+col.gameObject.tag);
+        Debug.Log(col.gameObject.tag);
         // Only collisions tagged "Hurdles" reload the "Main" scene.
         if (col.gameObject.tag == "Hurdles")
         {
